@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 
-using DevExpress.Utils.Diagnostics;
 using DevExpress.Utils.Serializing;
 using DevExpress.Utils.Design;
 using DevExpress.XtraPrinting;

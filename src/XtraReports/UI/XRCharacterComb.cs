@@ -13,7 +13,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Native;
 using DevExpress.XtraReports.Design;
 using DevExpress.XtraReports.Serialization;
-using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.Localization;
 using DevExpress.XtraReports.UserDesigner;
 

@@ -8,7 +8,6 @@ using DevExpress.Utils.Serializing;
 using DevExpress.Utils.Design;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPivotGrid.Data;
-using DevExpress.XtraPivotGrid.Localization;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Native;
 

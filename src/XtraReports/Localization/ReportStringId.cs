@@ -1,0 +1,8 @@
+namespace DevExpress.XtraReports.Localization {
+	public enum ReportStringId {
+		CatLayout,
+		CatBehavior,
+		CatDesign,
+		CatReportData
+	}
+}

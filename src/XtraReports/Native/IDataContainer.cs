@@ -1,0 +1,5 @@
+namespace DevExpress.XtraReports.Native {
+	public interface IDataContainer {
+		object GetEffectiveDataSource();
+	}
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace DevExpress.XtraReports.Native {
+	/// <summary>
+	/// Ties a script property to the method of the given type that runs it.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Property)]
+	public class MethodScriptAttribute : Attribute {
+		readonly Type type;
+		readonly string methodName;
+		public MethodScriptAttribute(Type type, string methodName) {
+			this.type = type;
+			this.methodName = methodName;
+		}
+		public Type Type { get { return type; } }
+		public string MethodName { get { return methodName; } }
+	}
+}

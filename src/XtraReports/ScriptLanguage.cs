@@ -1,0 +1,6 @@
+namespace DevExpress.XtraReports {
+	public enum ScriptLanguage {
+		CSharp,
+		VisualBasic
+	}
+}

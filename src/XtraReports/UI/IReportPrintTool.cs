@@ -1,0 +1,6 @@
+namespace DevExpress.XtraReports.UI {
+	public interface IReportPrintTool {
+		void ShowPreview();
+		void Print();
+	}
+}

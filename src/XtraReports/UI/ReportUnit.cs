@@ -1,0 +1,6 @@
+namespace DevExpress.XtraReports.UI {
+	public enum ReportUnit {
+		HundredthsOfAnInch,
+		TenthsOfAMillimeter
+	}
+}

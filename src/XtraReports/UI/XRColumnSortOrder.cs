@@ -1,0 +1,7 @@
+namespace DevExpress.XtraReports.UI {
+	public enum XRColumnSortOrder {
+		None,
+		Ascending,
+		Descending
+	}
+}

@@ -1,0 +1,5 @@
+namespace DevExpress.XtraReports.UserDesigner {
+	public enum SubCategory {
+		IntermediateControl
+	}
+}

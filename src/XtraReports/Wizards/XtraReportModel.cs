@@ -1,0 +1,4 @@
+namespace DevExpress.XtraReports.Wizards {
+	public class XtraReportModel {
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for the outside printing library: error for an assembly that cannot be loaded.
+using System;
+
+namespace DevExpress.XtraPrinting {
+	public class MissingAssemblyException : Exception {
+		string assemblyName;
+		public MissingAssemblyException(string assemblyName) : base("Could not load the assembly '" + assemblyName + "'.") {
+			this.assemblyName = assemblyName;
+		}
+		public string AssemblyName { get { return assemblyName; } }
+	}
+}
