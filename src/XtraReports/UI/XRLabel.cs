@@ -30,9 +30,9 @@ namespace DevExpress.XtraReports.UI {
 		protected internal virtual SizeF MeasureBrickSize(VisualBrick brick) {
 			using(Bitmap bitmap = new Bitmap(1, 1))
 			using(Graphics graphics = Graphics.FromImage(bitmap)) {
-				graphics.PageUnit = GraphicsUnit.Document;
+				graphics.PageUnit = GraphicsUnit.Pixel;
 				SizeF size = graphics.MeasureString(brick.Text, Font);
-				return GraphicsUnitConverter.Convert(size, GraphicsDpi.Document, Dpi);
+				return GraphicsUnitConverter.Convert(size, graphics.DpiX, Dpi);
 			}
 		}
 		/// <summary>
