@@ -3,10 +3,7 @@ using System;
 
 namespace DevExpress.XtraPrinting {
 	public class MissingAssemblyException : Exception {
-		string assemblyName;
 		public MissingAssemblyException(string assemblyName) : base("Could not load the assembly '" + assemblyName + "'.") {
-			this.assemblyName = assemblyName;
 		}
-		public string AssemblyName { get { return assemblyName; } }
 	}
 }

@@ -6,13 +6,10 @@ namespace DevExpress.XtraReports.Native {
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Property)]
 	public class EventScriptAttribute : Attribute {
-		readonly Type type;
 		readonly string eventName;
 		public EventScriptAttribute(Type type, string eventName) {
-			this.type = type;
 			this.eventName = eventName;
 		}
-		public Type Type { get { return type; } }
 		public string EventName { get { return eventName; } }
 	}
 }

@@ -6,13 +6,10 @@ namespace DevExpress.XtraReports.Native {
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Property)]
 	public class MethodScriptAttribute : Attribute {
-		readonly Type type;
 		readonly string methodName;
 		public MethodScriptAttribute(Type type, string methodName) {
-			this.type = type;
 			this.methodName = methodName;
 		}
-		public Type Type { get { return type; } }
 		public string MethodName { get { return methodName; } }
 	}
 }

@@ -13,9 +13,6 @@ namespace DevExpress.Data.Filtering {
 			this.value = value;
 			this.operatorType = operatorType;
 		}
-		public string PropertyName { get { return propertyName; } }
-		public object Value { get { return value; } }
-		public BinaryOperatorType OperatorType { get { return operatorType; } }
 		public override string ToString() {
 			return "[" + propertyName + "] " + OperatorTexts[(int)operatorType] + " " + FormatValue(value);
 		}
