@@ -56,6 +56,10 @@ namespace Reports.Tests {
 			Assert.True(page.MoveNextEnabled);
 			Assert.Equal(expected, page.GetNextPageType());
 		}
+		[Fact]
+		public void WizardPage_WithoutSettingsHasNoNextPage() {
+			Assert.Null(new ObjectConstructorParametersPageEx<XtraReportModel>(null, null, null).GetNextPageType());
+		}
 		[Theory]
 		[InlineData(true, false, false, "", "", false)]
 		[InlineData(false, false, false, "", "", false)]

@@ -20,7 +20,7 @@ namespace DevExpress.XtraCharts {
 			/// binding.
 			/// </summary>
 			public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) {
-				XRDataFilter filter = context.Instance as XRDataFilter;
+				XRDataFilter filter = context == null ? null : context.Instance as XRDataFilter;
 				if(sourceType == typeof(string) && filter != null && !filter.ValueBinding.IsNullOrEmpty())
 					return false;
 				return base.CanConvertFrom(context, sourceType);

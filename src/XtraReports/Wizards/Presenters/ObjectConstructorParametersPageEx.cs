@@ -10,6 +10,7 @@ namespace DevExpress.XtraReports.Wizards.Presenters {
 
 		public ObjectConstructorParametersPageEx(IWizardRunnerContext context, IObjectConstructorParametersPageView view, IParameterService parameterService) 
 			: base(context, view, parameterService) {
+			this.reportWizardSettings = new ReportWizardSettings();
 		}
 
 		public ObjectConstructorParametersPageEx(IWizardRunnerContext context, IObjectConstructorParametersPageView view, IParameterService parameterService, ReportWizardSettings reportWizardSettings) : base(context, view, parameterService) {
@@ -28,7 +29,7 @@ namespace DevExpress.XtraReports.Wizards.Presenters {
 
 		/// <summary>
 		/// The next page comes from the settings given to the four-argument constructor, not from
-		/// the base page.
+		/// the base page; the three-argument constructor gives empty settings, so no next page.
 		/// </summary>
 		public override Type GetNextPageType() {
 			return reportWizardSettings.GetNextPage<TModel>();
