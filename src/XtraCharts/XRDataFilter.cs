@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Reflection;
 using System.ComponentModel;
 using DevExpress.Utils;
@@ -40,7 +39,7 @@ namespace DevExpress.XtraCharts {
 					typeof(object), 
 					typeof(string) 
 				};
-					ConstructorInfo constructor = ConstructorType.GetConstructor(constructorParamTypes.ToArray());
+					ConstructorInfo constructor = ConstructorType.GetConstructor(constructorParamTypes);
 					// DataType is passed as its ToString text, or null when unset, because the
 					// constructor takes a type name.
 					string dataTypeStr = filter.DataType == null ? null : filter.DataType.ToString();
@@ -53,7 +52,7 @@ namespace DevExpress.XtraCharts {
 				}; 
 					// true marks the descriptor complete, so no property assignments are emitted
 					// after the constructor call.
-					return new InstanceDescriptor(constructor, args.ToArray(), true);
+					return new InstanceDescriptor(constructor, args, true);
 				}
 				return base.ConvertTo(context, culture, value, destinationType);
 			}
