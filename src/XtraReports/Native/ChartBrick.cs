@@ -11,7 +11,7 @@ namespace DevExpress.XtraReports.Native {
 				if (value != null) {
 					// value.Container must be an XRChart or the cast throws; the copy is tied to
 					// that chart's report, and null is ignored.
-					chart = new XRChart2(((XRChart)value.Container).Report);
+					chart = new ContainerBoundChart(((XRChart)value.Container).Report);
 					chart.Chart.Assign(value);
 				}
 			}
@@ -36,7 +36,7 @@ namespace DevExpress.XtraReports.Native {
 			base.Dispose();
 			DisposeControls();
 		}
-		class XRChart2 : XRChart {
+		class ContainerBoundChart : XRChart {
 			IDataContainer dataContainer;
 			/// <summary>
 			/// Data comes from the report's effective data source; with no container there is none.
@@ -48,7 +48,7 @@ namespace DevExpress.XtraReports.Native {
 					return dataContainer.GetEffectiveDataSource();
 				}
 			}
-			public XRChart2(IDataContainer dataContainer) {
+			public ContainerBoundChart(IDataContainer dataContainer) {
 				this.dataContainer = dataContainer;
 			}
 		}
