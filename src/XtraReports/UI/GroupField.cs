@@ -20,7 +20,7 @@ namespace DevExpress.XtraReports.UI {
 	public class GroupField : IXRSerializable, IGroupField {
 		const XRColumnSortOrder defaultSortOrder = XRColumnSortOrder.Ascending;
 		string fieldName = "";
-		XRColumnSortOrder sortOrder = XRColumnSortOrder.Ascending;
+		XRColumnSortOrder sortOrder = defaultSortOrder;
 		GroupFieldCollection owner;
 		#region IGroupField Members
 		bool IGroupField.IsApplied {
@@ -83,7 +83,7 @@ namespace DevExpress.XtraReports.UI {
 			set { fieldName = value; }
 		}
 		[
-		SRCategory(ReportStringId.CatBehavior), XtraSerializableProperty(), DefaultValue(XRColumnSortOrder.Ascending),
+		SRCategory(ReportStringId.CatBehavior), XtraSerializableProperty(), DefaultValue(defaultSortOrder),
 		RefreshProperties(RefreshProperties.All),
 		DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.GroupField.SortOrder"),
 		DevExpressXtraReportsLocalizedDescription("GroupFieldSortOrder")
@@ -118,7 +118,7 @@ namespace DevExpress.XtraReports.UI {
 			// A missing FieldName falls back to "" and a missing SortOrder to Ascending, matching
 			// the property defaults.
 			fieldName = serializer.DeserializeString("FieldName", "");
-			sortOrder = (XRColumnSortOrder)serializer.DeserializeEnum("SortOrder", typeof(XRColumnSortOrder), XRColumnSortOrder.Ascending);
+			sortOrder = (XRColumnSortOrder)serializer.DeserializeEnum("SortOrder", typeof(XRColumnSortOrder), defaultSortOrder);
 		}
 		/// <summary>
 		/// This object has no nested serializable children.
@@ -130,7 +130,7 @@ namespace DevExpress.XtraReports.UI {
 		/// it names something or sorts in a non-default order.
 		/// </summary>
 		internal bool ShouldSerialize() {
-			return !string.IsNullOrEmpty(fieldName) || !(SortOrder == XRColumnSortOrder.Ascending);
+			return !string.IsNullOrEmpty(fieldName) || SortOrder != defaultSortOrder;
 		}
 	}
 }
