@@ -24,7 +24,7 @@ namespace DevExpress.XtraReports.UI {
         Browsable(true), EditorBrowsable(EditorBrowsableState.Always),
         DefaultValue(""), NotifyParentProperty(true),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.GroupBandScripts.OnBandLevelChanged"),
-        global::DevExpressXtraReportsLocalizedDescription("GroupBandScriptsOnBandLevelChanged"),
+        DevExpressXtraReportsLocalizedDescription("GroupBandScriptsOnBandLevelChanged"),
         XtraSerializableProperty,
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(GroupBand), "BandLevelChanged")]

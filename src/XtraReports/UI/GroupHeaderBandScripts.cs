@@ -29,7 +29,7 @@ namespace DevExpress.XtraReports.UI {
         /// </summary>
         [DefaultValue(""), NotifyParentProperty(true), Browsable(true), EditorBrowsable(EditorBrowsableState.Always),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.GroupHeaderBandScripts.OnSortingSummaryGetResult"),
-        global::DevExpressXtraReportsLocalizedDescription("GroupHeaderBandScriptsOnSortingSummaryGetResult"),
+        DevExpressXtraReportsLocalizedDescription("GroupHeaderBandScriptsOnSortingSummaryGetResult"),
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(GroupHeaderBand), "SortingSummaryGetResult"),
         XtraSerializableProperty]
@@ -40,7 +40,7 @@ namespace DevExpress.XtraReports.UI {
 
         [DefaultValue(""), NotifyParentProperty(true), Browsable(true), EditorBrowsable(EditorBrowsableState.Always),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.GroupHeaderBandScripts.OnSortingSummaryReset"),
-        global::DevExpressXtraReportsLocalizedDescription("GroupHeaderBandScriptsOnSortingSummaryReset"),
+        DevExpressXtraReportsLocalizedDescription("GroupHeaderBandScriptsOnSortingSummaryReset"),
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(GroupHeaderBand), "SortingSummaryReset"),
         XtraSerializableProperty]
@@ -51,7 +51,7 @@ namespace DevExpress.XtraReports.UI {
 
         [DefaultValue(""), NotifyParentProperty(true), Browsable(true), EditorBrowsable(EditorBrowsableState.Always),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.GroupHeaderBandScripts.OnSortingSummaryRowChanged"),
-        global::DevExpressXtraReportsLocalizedDescription("GroupHeaderBandScriptsOnSortingSummaryRowChanged"),
+        DevExpressXtraReportsLocalizedDescription("GroupHeaderBandScriptsOnSortingSummaryRowChanged"),
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(GroupHeaderBand), "SortingSummaryRowChanged"),
         XtraSerializableProperty]

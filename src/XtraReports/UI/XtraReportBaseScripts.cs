@@ -38,7 +38,7 @@ namespace DevExpress.XtraReports.UI {
 
         [XtraSerializableProperty, DefaultValue(""),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.XtraReportScripts.OnBandHeightChanged"),
-        global::DevExpressXtraReportsLocalizedDescription("XtraReportBaseScriptsOnBandHeightChanged"),
+        DevExpressXtraReportsLocalizedDescription("XtraReportBaseScriptsOnBandHeightChanged"),
         Browsable(true), EditorBrowsable(EditorBrowsableState.Always), NotifyParentProperty(true),
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(XtraReportBase), "BandHeightChanged")]
@@ -49,7 +49,7 @@ namespace DevExpress.XtraReports.UI {
 
         [XtraSerializableProperty, DefaultValue(""),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.XtraReportScripts.OnDataSourceRowChanged"),
-        global::DevExpressXtraReportsLocalizedDescription("XtraReportBaseScriptsOnDataSourceRowChanged"),
+        DevExpressXtraReportsLocalizedDescription("XtraReportBaseScriptsOnDataSourceRowChanged"),
         Browsable(true), EditorBrowsable(EditorBrowsableState.Always), NotifyParentProperty(true),
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(XtraReportBase), "DataSourceRowChanged")]

@@ -27,7 +27,7 @@ namespace DevExpress.XtraReports.UI {
 
         [DefaultValue(""), NotifyParentProperty(true), Browsable(true), EditorBrowsable(EditorBrowsableState.Always),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.XtraReportScripts.OnFillEmptySpace"),
-        global::DevExpressXtraReportsLocalizedDescription("XtraReportScriptsOnFillEmptySpace"),
+        DevExpressXtraReportsLocalizedDescription("XtraReportScriptsOnFillEmptySpace"),
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(XtraReport), "FillEmptySpace"),
         XtraSerializableProperty]
@@ -38,7 +38,7 @@ namespace DevExpress.XtraReports.UI {
 
         [DefaultValue(""), NotifyParentProperty(true), Browsable(true), EditorBrowsable(EditorBrowsableState.Always),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.XtraReportScripts.OnPrintProgress"),
-        global::DevExpressXtraReportsLocalizedDescription("XtraReportScriptsOnPrintProgress"),
+        DevExpressXtraReportsLocalizedDescription("XtraReportScriptsOnPrintProgress"),
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(XtraReport), "PrintProgress"),
         XtraSerializableProperty]
@@ -49,7 +49,7 @@ namespace DevExpress.XtraReports.UI {
 
         [DefaultValue(""), NotifyParentProperty(true), Browsable(true), EditorBrowsable(EditorBrowsableState.Always),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.XtraReportScripts.OnParametersRequestBeforeShow"),
-        global::DevExpressXtraReportsLocalizedDescription("XtraReportScriptsOnParametersRequestBeforeShow"),
+        DevExpressXtraReportsLocalizedDescription("XtraReportScriptsOnParametersRequestBeforeShow"),
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(XtraReport), "ParametersRequestBeforeShow"),
         XtraSerializableProperty]
@@ -60,7 +60,7 @@ namespace DevExpress.XtraReports.UI {
 
         [DefaultValue(""), NotifyParentProperty(true), Browsable(true), EditorBrowsable(EditorBrowsableState.Always),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.XtraReportScripts.OnParametersRequestValueChanged"),
-        global::DevExpressXtraReportsLocalizedDescription("XtraReportScriptsOnParametersRequestValueChanged"),
+        DevExpressXtraReportsLocalizedDescription("XtraReportScriptsOnParametersRequestValueChanged"),
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(XtraReport), "ParametersRequestValueChanged"),
         XtraSerializableProperty]
@@ -71,7 +71,7 @@ namespace DevExpress.XtraReports.UI {
 
         [DefaultValue(""), NotifyParentProperty(true), Browsable(true), EditorBrowsable(EditorBrowsableState.Always),
         DXDisplayName(typeof(ResFinder), "DevExpress.XtraReports.UI.XtraReportScripts.OnParametersRequestSubmit"),
-        global::DevExpressXtraReportsLocalizedDescription("XtraReportScriptsOnParametersRequestSubmit"),
+        DevExpressXtraReportsLocalizedDescription("XtraReportScriptsOnParametersRequestSubmit"),
         Editor("DevExpress.XtraReports.Design.ScriptEditor,DevExpress.XtraReports.v17.1.Extensions, Version=17.1.7.0, Culture=neutral, PublicKeyToken=b88d1754d700e49a", typeof(UITypeEditor)),
         EventScript(typeof(XtraReport), "ParametersRequestSubmit"),
         XtraSerializableProperty]
